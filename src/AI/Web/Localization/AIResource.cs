@@ -1,0 +1,5 @@
+namespace Zalvotia.Ics.AI.Localization;
+
+public class AIResource
+{
+}

@@ -1,0 +1,8 @@
+using Volo.Abp.Modularity;
+
+namespace Zalvotia.Ics.Ewc.Web
+{
+    public class EwcWebModule : AbpModule
+    {
+    }
+}
