@@ -103,11 +103,12 @@ public class HostTests(WebApplicationFactory<HostModule> factory) : IClassFixtur
     [Fact]
     public async Task MessageNumbers_EwcMovesTheAIEntryAndLeavesTheOthers()
     {
-        var items = JsonNode.Parse(await factory.CreateClient().GetStringAsync("/api/message-numbers")).AsArray();
-        Assert.Equal("AI 20 AI/Records/AiVideoRecord/ListModal,Ewc 2 Ewc/ListModal", string.Join(",", items.Select(i => $"{i["name"]} {i["order"]} {i["modalUrl"]}")));
+        static async Task<string> ItemsAsync(WebApplicationFactory<HostModule> host) =>
+            string.Join(",", JsonNode.Parse(await host.CreateClient().GetStringAsync("/api/message-numbers")).AsArray().Select(i => $"{i["name"]} {i["order"]} {i["modalUrl"]}"));
+
+        Assert.Equal("AI 20 AI/Records/AiVideoRecord/ListModal,Ewc 2 Ewc/ListModal", await ItemsAsync(factory));
 
         var withoutAI = factory.WithWebHostBuilder(builder => builder.UseSetting("MessageNumber:Items:0:Name", "Alarm"));
-        items = JsonNode.Parse(await withoutAI.CreateClient().GetStringAsync("/api/message-numbers")).AsArray();
-        Assert.Equal("Alarm 1 ,Ewc 2 Ewc/ListModal", string.Join(",", items.Select(i => $"{i["name"]} {i["order"]} {i["modalUrl"]}")));
+        Assert.Equal("Alarm 1 ,Ewc 2 Ewc/ListModal", await ItemsAsync(withoutAI));
     }
 }
