@@ -5,5 +5,5 @@ public class AIHomeWidgetViewModel
     /// <summary>
     /// Rendered into the card's inline height style.
     /// </summary>
-    public int Height { get; set; }
+    public string Height { get; set; }
 }

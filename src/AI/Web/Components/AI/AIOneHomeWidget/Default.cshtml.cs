@@ -1,3 +1,5 @@
+using System;
+
 namespace Zalvotia.Ics.AI.Web.Components.AI.AIOneHomeWidget;
 
 public class AIOneHomeWidgetViewModel
@@ -5,7 +7,7 @@ public class AIOneHomeWidgetViewModel
     /// <summary>
     /// Emitted as the card's data-cameraId attribute, tying it to one camera.
     /// </summary>
-    public string CameraId { get; set; }
+    public Guid CameraId { get; set; }
 
     /// <summary>
     /// Replaces the card's entire inline style attribute.
