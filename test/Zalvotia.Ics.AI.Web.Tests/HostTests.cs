@@ -17,14 +17,10 @@ public class HostTests(WebApplicationFactory<HostModule> factory) : IClassFixtur
     private const string CameraUrl = "/Widgets/AIOneHomeWidget?cameraId=3fa85f64-5717-4562-b3fc-2c963f66afa6";
     private const string RecordsLink = "href=\"/AI/Records/AiVideoRecord\"";
 
-    private async Task<HttpClient> SignInAsync(string permissions, WebApplicationFactory<HostModule> host = null)
+    private async Task<HttpClient> SignInAsync(string permissions)
     {
-        var client = (host ?? factory).CreateClient();
-        if (permissions != null)
-        {
-            await client.GetAsync("/Account/Login?permissions=" + permissions);
-        }
-
+        var client = factory.CreateClient();
+        await client.GetAsync("/Account/Login?permissions=" + permissions);
         return client;
     }
 
