@@ -7,13 +7,13 @@ namespace Zalvotia.Ics.Ewc.Web.MessageNumber
     {
         public Task ConfigureAsync(Zalvotia.Ics.MessageNumber.Web.MessageNumberContext context)
         {
-            var ItemExt = context.FindItem("AI");
+            var aiItem = context.FindItem("AI");
             // Only adjusts an existing "AI" entry; when none is registered, this contributor adds
             // nothing and changes nothing.
-            if (ItemExt != null)
+            if (aiItem != null)
             {
-                ItemExt.Order = 20;
-                ItemExt.ModalUrl = "AI/Records/AiVideoRecord/ListModal";
+                aiItem.Order = 20;
+                aiItem.ModalUrl = "AI/Records/AiVideoRecord/ListModal";
             }
 
             return Task.CompletedTask;
