@@ -25,7 +25,7 @@ public class AIMenuContributor : IMenuContributor
         // The group item is always added, even when no child is granted, so an unpermitted user
         // can still get an empty "AI" group.
         var groupItem = new ApplicationMenuItem(
-            "AI",
+            AIMenus.Prefix,
             l["Menu:AI"],
             icon: "fa fa-globe");
 
@@ -34,7 +34,7 @@ public class AIMenuContributor : IMenuContributor
         if (await context.IsGrantedAsync(AIMenus.Home))
         {
             groupItem.AddItem(new ApplicationMenuItem(
-                "AI.Home",
+                AIMenus.Home,
                 l["Menu:Home"],
                 url: "/AI/Home",
                 requiredPermissionName: AIMenus.Home));
@@ -43,7 +43,7 @@ public class AIMenuContributor : IMenuContributor
         if (await context.IsGrantedAsync(AIMenus.AiVideoRecord))
         {
             groupItem.AddItem(new ApplicationMenuItem(
-                "AI.AiVideoRecord",
+                AIMenus.AiVideoRecord,
                 l["Menu:AiVideoRecord"],
                 url: "/AI/Records/AiVideoRecord",
                 requiredPermissionName: AIMenus.AiVideoRecord
@@ -53,7 +53,7 @@ public class AIMenuContributor : IMenuContributor
         if (await context.IsGrantedAsync(AIMenus.AiType))
         {
             groupItem.AddItem(new ApplicationMenuItem(
-                "AI.AiType",
+                AIMenus.AiType,
                 l["Menu:AiType"],
                 url: "/AI/Cameras/AiType",
                 requiredPermissionName: AIMenus.AiType
@@ -63,7 +63,7 @@ public class AIMenuContributor : IMenuContributor
         if (await context.IsGrantedAsync(AIMenus.AiServer))
         {
             groupItem.AddItem(new ApplicationMenuItem(
-                "AI.AiServer",
+                AIMenus.AiServer,
                 l["Menu:AiServer"],
                 url: "/AI/Servers/AiServer",
                 requiredPermissionName: AIMenus.AiServer
@@ -73,7 +73,7 @@ public class AIMenuContributor : IMenuContributor
         if (await context.IsGrantedAsync(AIMenus.AiCamera))
         {
             groupItem.AddItem(new ApplicationMenuItem(
-                "AI.AiCamera",
+                AIMenus.AiCamera,
                 l["Menu:Camera"],
                 url: "/AI/Cameras/AiCamera",
                 requiredPermissionName: AIMenus.AiCamera
